@@ -299,10 +299,10 @@ namespace tests
         }
 
         /// <summary>
-        /// Makes one edit on each tab: the port and protocol, the keystroke delay and a keymap,
-        /// the post-paste delay and the control characters.
+        /// Makes an edit on each tab: the port and protocol, the keystroke delay and the
+        /// post-paste delay.
         /// </summary>
-        private void Edit(Options options, string port, string keystrokeDelay, string postPasteDelay)
+        private static void Edit(Options options, string port, string keystrokeDelay, string postPasteDelay)
         {
             Find<TextBox>(options, "textPort").Text = port;
             Find<RadioButton>(options, "radioUDP").PerformClick();
