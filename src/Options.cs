@@ -184,11 +184,14 @@ namespace briraTec
 
         private void buttonAddKeymap_Click(object sender, EventArgs e)
         {
-            KeymapDlg dlg = new KeymapDlg();
-            dlg.ShowDialog();
-            ListViewItem item = listViewKeystrokesKeymaps.Items.Add("");
-            item.SubItems.Add(dlg.charCode.ToString());
-            item.SubItems.Add(dlg.keyCode.ToString());
+            using (KeymapDlg dlg = new KeymapDlg())
+            {
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return;
+                ListViewItem item = listViewKeystrokesKeymaps.Items.Add("");
+                item.SubItems.Add(dlg.charCode.ToString());
+                item.SubItems.Add(dlg.keyCode.ToString());
+            }
             updateKeymapSettings();
         }
 
@@ -313,7 +316,8 @@ namespace briraTec
         private void checkedListClipboardCtrlChars_SelectedValueChanged(object sender, EventArgs e)
         {
             // Rebuilds the whole array from the current check states rather than patching one
-            // entry.
+            // entry. Also runs on KeyUp, as the space bar toggles a check without changing the
+            // selection.
             bool[] value = new bool[checkedListClipboardCtrlChars.Items.Count];
 
             for (int i = 0; i < checkedListClipboardCtrlChars.Items.Count; i++)
@@ -330,16 +334,18 @@ namespace briraTec
         private void listViewKeystrokesKeymaps_DoubleClick(object sender, EventArgs e)
         {
             int selIdx = listViewKeystrokesKeymaps.SelectedItems[0].Index;
-            KeymapDlg dlg = new KeymapDlg();
-            // The dialog opens pre-filled with the selected row's pair, and the row is overwritten
-            // with whatever the dialog holds afterwards.
-            int charCode = Int32.Parse(listViewKeystrokesKeymaps.Items[selIdx].SubItems[1].Text);
-            int keyCode = Int32.Parse(listViewKeystrokesKeymaps.Items[selIdx].SubItems[2].Text);
-            dlg.charCode = charCode;
-            dlg.keyCode = keyCode;
-            dlg.ShowDialog();
-            listViewKeystrokesKeymaps.Items[selIdx].SubItems[1].Text = dlg.charCode.ToString();
-            listViewKeystrokesKeymaps.Items[selIdx].SubItems[2].Text = dlg.keyCode.ToString();
+            using (KeymapDlg dlg = new KeymapDlg())
+            {
+                // The dialog opens pre-filled with the selected row's pair, and the row is
+                // overwritten with whatever the dialog holds afterwards.
+                int charCode = Int32.Parse(listViewKeystrokesKeymaps.Items[selIdx].SubItems[1].Text);
+                int keyCode = Int32.Parse(listViewKeystrokesKeymaps.Items[selIdx].SubItems[2].Text);
+                dlg.charCode = charCode;
+                dlg.keyCode = keyCode;
+                dlg.ShowDialog();
+                listViewKeystrokesKeymaps.Items[selIdx].SubItems[1].Text = dlg.charCode.ToString();
+                listViewKeystrokesKeymaps.Items[selIdx].SubItems[2].Text = dlg.keyCode.ToString();
+            }
             updateKeymapSettings();
         }
 
@@ -766,6 +772,7 @@ namespace briraTec
             this.checkedListClipboardCtrlChars.Size = new System.Drawing.Size(120, 94);
             this.checkedListClipboardCtrlChars.TabIndex = 2;
             this.checkedListClipboardCtrlChars.SelectedValueChanged += new System.EventHandler(this.checkedListClipboardCtrlChars_SelectedValueChanged);
+            this.checkedListClipboardCtrlChars.KeyUp += new System.Windows.Forms.KeyEventHandler(this.checkedListClipboardCtrlChars_SelectedValueChanged);
             // 
             // textClipboardIntercharDelay
             // 

@@ -213,6 +213,13 @@ namespace tests
             Find<TextBox>(options, "textClipboardIntercharDelay").Text = "30";
             Find<Button>(options, "buttonDisableAllCCAK").PerformClick();
             Check(options, 13);
+            Check(options, 12);
+            // The space bar (key down, char and key up messages) takes the check off again, with no
+            // change of selection.
+            CheckedListBox ctrlChars = Find<CheckedListBox>(options, "checkedListClipboardCtrlChars");
+            foreach (int msg in new int[] { 0x100, 0x102, 0x101 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(ctrlChars, new object[] { Message.Create(ctrlChars.Handle, msg, (IntPtr)Keys.Space, IntPtr.Zero) });
             Find<Button>(options, "buttonOK").PerformClick();
 
             options = Open();
